@@ -1,0 +1,62 @@
+using Deliverable_2.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Deliverable_2.Controllers
+{
+    public class CartController : Controller
+    {
+        //
+        // GET: /Cart/
+
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult Add_to_cart()
+        {
+
+            Database1Entities db = new Database1Entities();
+            int customerid = (int)Session["customerid"];
+            var x = db.Orders.Where(j => j.Id == customerid);
+            ViewBag.X = x;
+
+
+            return View();
+
+        }
+
+        public ActionResult removedishfromcart(int id = 0)
+        {
+
+
+            Database1Entities db = new Database1Entities();
+
+            Order o = db.Orders.Find(id);
+            db.Orders.Remove(o);
+            db.SaveChanges();
+
+            return RedirectToAction("Add_to_cart");
+        }
+
+
+        public ActionResult checkout()
+        {
+
+            return View();
+        }
+
+
+        public ActionResult viewcustomerorders()
+        {
+
+            return View();
+        }
+
+
+    }
+}

@@ -1,0 +1,90 @@
+using Deliverable_2.Models;
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Deliverable_2.Controllers
+{
+    public class UserController : Controller
+    {
+        public ICustomerRepository uc;
+        public UserController(ICustomerRepository cr)
+        {
+            uc = cr;
+        }
+        public UserController()
+        {
+
+        }
+        public ActionResult Login()
+        {
+            string name = Request["login-name"];
+            string pass = Request["login-password"];
+
+            List<User> users = uc.userlist();
+            List<Admin> admins = uc.adminlist();
+
+
+
+            foreach (Deliverable_2.Models.Admin ad in admins)
+            {
+                if (ad.Name.Equals(name) && ad.Passward.Equals(pass))
+                {
+                    Session["user"] = name;
+                    return RedirectToAction("Index", "Admin");
+                }
+
+            }
+
+            foreach (Deliverable_2.Models.User u in users)
+            {
+                if (u.Name.Equals(name) && u.Passward.Equals(pass))
+                {
+                    Session["user"] = name;
+                    return RedirectToAction("Index", "Home");
+                }
+
+
+            }
+
+            return View();
+
+        }
+
+        public ActionResult AddInfo()
+        {
+            Database1Entities db = new Database1Entities();
+
+            Deliverable_2.Models.User u = new Deliverable_2.Models.User();
+            u.Name = Request["name"];
+            u.Address = Request["address"];
+            u.Email = Request["email"];
+            u.Passward = Request["password"];
+            db.Users.Add(u);
+            db.SaveChanges();
+
+
+            return RedirectToAction("Index", "Home");
+        }
+
+        public ActionResult SignUp()
+        {
+
+            return View();
+        }
+        public ActionResult logout()
+        {
+            var x = Session["customerid"];
+            if (x != null)
+            {
+                int id = (int)x;
+                uc.emptycart(id);
+            }
+
+            Session["customerid"] = null;
+            Session["adminid"] = null;
+            return RedirectToAction("Index", "Home");
+        }
+    }
+}
