@@ -1,0 +1,1 @@
+<%@ Application Inherits="Deliverable_2.MvcApplication" Language="C#" %>
