@@ -32,6 +32,7 @@ namespace Deliverable_2.Controllers
                 if (ad.Name.Equals(name) && ad.Passward.Equals(pass))
                 {
                     Session["user"] = name;
+                    Session["adminid"] = ad.Id;
                     return RedirectToAction("Index", "Admin");
                 }
 
@@ -42,6 +43,7 @@ namespace Deliverable_2.Controllers
                 if (u.Name.Equals(name) && u.Passward.Equals(pass))
                 {
                     Session["user"] = name;
+                    Session["customerid"] = u.Id;
                     return RedirectToAction("Index", "Home");
                 }
 

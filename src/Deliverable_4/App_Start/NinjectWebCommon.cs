@@ -61,6 +61,7 @@ namespace Deliverable_2.App_Start
         /// <param name="kernel">The kernel.</param>
         private static void RegisterServices(IKernel kernel)
         {
+            kernel.Bind<Deliverable_2.Models.ICustomerRepository>().To<Deliverable_2.Models.CustomerRepository>();
         }        
     }
 }
