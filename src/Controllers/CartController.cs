@@ -22,6 +22,15 @@ namespace Deliverable_2.Controllers
 
             Database1Entities db = new Database1Entities();
             int customerid = (int)Session["customerid"];
+            if (Request["name"] != null)
+            {
+                Order o = new Order();
+                o.Id = customerid;
+                o.Product_Name = Request["name"];
+                o.Price = Request["price"];
+                db.Orders.Add(o);
+                db.SaveChanges();
+            }
             var x = db.Orders.Where(j => j.Id == customerid);
             ViewBag.X = x;
 
@@ -53,6 +62,9 @@ namespace Deliverable_2.Controllers
 
         public ActionResult viewcustomerorders()
         {
+            Database1Entities db = new Database1Entities();
+            int customerid = (int)Session["customerid"];
+            ViewBag.X = db.Orders.Where(j => j.Id == customerid);
 
             return View();
         }
