@@ -26,10 +26,15 @@ namespace Deliverable_2.Controllers
         }
 
 
-        public ActionResult Update_Product()
+        public ActionResult Update_Product(int id = 0)
         {
 
             Database1Entities db = new Database1Entities();
+            if (id != 0)
+            {
+                readproduct(db.Products.Find(id));
+                db.SaveChanges();
+            }
             List<Product> p = db.Products.ToList();
             ViewBag.x = p;
             return View();
@@ -42,7 +47,11 @@ namespace Deliverable_2.Controllers
         }
         public ActionResult After_add_dish()
         {
-            
+            Database1Entities db = new Database1Entities();
+            Product p = new Product();
+            readproduct(p);
+            db.Products.Add(p);
+            db.SaveChanges();
             return View();
         }
        
@@ -50,7 +59,17 @@ namespace Deliverable_2.Controllers
         
         public ActionResult ViewOrders()
         {
+            Database1Entities db = new Database1Entities();
+            ViewBag.x = db.Orders.ToList();
             return View();
+        }
+
+        void readproduct(Product p)
+        {
+            p.Name = Request["name"];
+            p.price = Request["price"];
+            p.Size = Request["size"];
+            p.path = Request["path"];
         }
 
     }
