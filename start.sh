@@ -6,7 +6,8 @@ cd "$(dirname "$0")"
 packages="mono-complete mono-fastcgi-server4 nginx-light postgresql"
 dpkg -s $packages >/dev/null 2>&1 || { apt-get update; DEBIAN_FRONTEND=noninteractive apt-get install -y $packages; }
 dotnet build src -v q
-pkill -f "fastcgi-mono-server4|$PWD/nginx.conf" && sleep 1
+pkill -f fastcgi-mono-server4 && sleep 1
+kill $(cat /tmp/deliverable2/nginx.pid 2>/dev/null) 2>/dev/null && sleep 1
 service postgresql start
 [ -n "$FRESH" ] && su postgres -c "dropdb --if-exists deliverable2"
 su postgres -c "psql -qc \"create role deliverable2 login password 'deliverable2'\"; createdb -O deliverable2 deliverable2" 2>/dev/null || true
