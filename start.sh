@@ -1,6 +1,5 @@
 #!/usr/bin/env bash
-# Installs what is missing, builds the site and starts it with PostgreSQL on http://127.0.0.1:8080/.
-# FRESH=1 starts from an empty database.
+# Installs, builds and starts the site on http://127.0.0.1:8080/; FRESH=1 empties the database.
 set -e
 cd "$(dirname "$0")"
 packages="mono-complete mono-fastcgi-server4 nginx-light postgresql"

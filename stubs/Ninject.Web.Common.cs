@@ -1,5 +1,4 @@
-// Stand-in for Ninject.Web.Common (served by no registry here): one kernel for the application,
-// handed to MVC as its dependency resolver, and the modules that NinjectWebCommon registers.
+// Stand-in for Ninject.Web.Common: one kernel, handed to MVC as its dependency resolver.
 using System;
 using System.Linq;
 using System.Web;
@@ -22,7 +21,6 @@ namespace Ninject.Web.Common
         public void ShutDown() { kernel.Dispose(); }
     }
 
-    // Starts, in each HttpApplication, the IHttpModule that the kernel binds.
     public class NinjectHttpModule : IHttpModule
     {
         public void Init(HttpApplication application)

@@ -1,5 +1,5 @@
-// Stand-in for Ninject (served by no registry here): a kernel that binds a type to a class or a
-// method, and builds an unbound class through its longest constructor whose parameters are bound.
+// Stand-in for Ninject: binds a type to a class or a method, and builds a class through its
+// longest constructor whose parameters are bound.
 using System;
 using System.Collections.Generic;
 using System.Linq;

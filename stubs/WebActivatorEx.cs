@@ -1,5 +1,4 @@
-// Stand-in for WebActivatorEx (served by no registry here): runs the methods that its attributes
-// name before the application starts and when the application's AppDomain unloads.
+// Stand-in for WebActivatorEx: runs the methods that its attributes name at start and at unload.
 using System;
 using System.Reflection;
 
