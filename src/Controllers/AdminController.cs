@@ -64,6 +64,12 @@ namespace Deliverable_2.Controllers
             return View();
         }
 
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            if (Session["adminid"] == null)
+                filterContext.Result = RedirectToAction("Login", "User");
+        }
+
         void readproduct(Product p)
         {
             p.Name = Request["name"];

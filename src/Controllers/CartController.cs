@@ -20,6 +20,8 @@ namespace Deliverable_2.Controllers
         public ActionResult Add_to_cart()
         {
 
+            if (Session["customerid"] == null)
+                return RedirectToAction("Login", "User");
             Database1Entities db = new Database1Entities();
             int customerid = (int)Session["customerid"];
             if (Request["name"] != null)
@@ -27,7 +29,8 @@ namespace Deliverable_2.Controllers
                 Order o = new Order();
                 o.Id = customerid;
                 o.Product_Name = Request["name"];
-                o.Price = Request["price"];
+                o.Price = new IEnumerable<dynamic>[] { db.PartyDresses, db.Bridals, db.Kurtas, db.Tops, db.Pants }
+                    .SelectMany(t => t).First(p => p.Name == o.Product_Name).price;
                 db.Orders.Add(o);
                 db.SaveChanges();
             }
@@ -46,7 +49,8 @@ namespace Deliverable_2.Controllers
             Database1Entities db = new Database1Entities();
 
             Order o = db.Orders.Find(id);
-            db.Orders.Remove(o);
+            if (o.Id == (Session["customerid"] as int?))
+                db.Orders.Remove(o);
             db.SaveChanges();
 
             return RedirectToAction("Add_to_cart");
@@ -62,6 +66,8 @@ namespace Deliverable_2.Controllers
 
         public ActionResult viewcustomerorders()
         {
+            if (Session["customerid"] == null)
+                return RedirectToAction("Login", "User");
             Database1Entities db = new Database1Entities();
             int customerid = (int)Session["customerid"];
             ViewBag.X = db.Orders.Where(j => j.Id == customerid);
