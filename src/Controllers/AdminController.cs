@@ -20,8 +20,7 @@ namespace Deliverable_2.Controllers
         {
 
             Database1Entities db = new Database1Entities();
-            List<Product> p = db.Products.ToList();
-            ViewBag.x = p;
+            ViewBag.x = db.Products.ToList();
             return View();
         }
 
@@ -35,8 +34,7 @@ namespace Deliverable_2.Controllers
                 readproduct(db.Products.Find(id));
                 db.SaveChanges();
             }
-            List<Product> p = db.Products.ToList();
-            ViewBag.x = p;
+            ViewBag.x = db.Products.ToList();
             return View();
         }
 

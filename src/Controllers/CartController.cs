@@ -34,8 +34,7 @@ namespace Deliverable_2.Controllers
                 db.Orders.Add(o);
                 db.SaveChanges();
             }
-            var x = db.Orders.Where(j => j.Id == customerid);
-            ViewBag.X = x;
+            ViewBag.X = db.Orders.Where(j => j.Id == customerid);
 
 
             return View();

@@ -14,8 +14,7 @@ namespace Deliverable_2.Controllers
         {
             db = new Database1Entities();
 
-            List<PartyDress> totalList = db.PartyDresses.Select(x => x).ToList();
-            return View(totalList);
+            return View(db.PartyDresses.ToList());
 
         }
 
@@ -23,8 +22,7 @@ namespace Deliverable_2.Controllers
         {
             db = new Database1Entities();
 
-            List<Bridal> totalList = db.Bridals.Select(x => x).ToList();
-            return View(totalList);
+            return View(db.Bridals.ToList());
 
         }
 
@@ -33,8 +31,7 @@ namespace Deliverable_2.Controllers
         {
             db = new Database1Entities();
 
-            List<Kurta> totalList = db.Kurtas.Select(x => x).ToList();
-            return View(totalList);
+            return View(db.Kurtas.ToList());
 
         }
 
@@ -43,8 +40,7 @@ namespace Deliverable_2.Controllers
         {
             db = new Database1Entities();
 
-            List<Top> totalList = db.Tops.Select(x => x).ToList();
-            return View(totalList);
+            return View(db.Tops.ToList());
 
         }
 
@@ -53,8 +49,7 @@ namespace Deliverable_2.Controllers
         {
             db = new Database1Entities();
 
-            List<Pant> totalList = db.Pants.Select(x => x).ToList();
-            return View(totalList);
+            return View(db.Pants.ToList());
 
         }
 

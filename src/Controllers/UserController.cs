@@ -80,8 +80,7 @@ namespace Deliverable_2.Controllers
             var x = Session["customerid"];
             if (x != null)
             {
-                int id = (int)x;
-                uc.emptycart(id);
+                uc.emptycart((int)x);
             }
 
             Session["customerid"] = null;

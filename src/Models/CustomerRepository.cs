@@ -18,8 +18,7 @@ namespace Deliverable_2.Models
         {
 
             Database1Entities d = new Database1Entities();
-            List<User> u = d.Users.ToList();
-            return u;
+            return d.Users.ToList();
 
 
         }
@@ -27,8 +26,7 @@ namespace Deliverable_2.Models
         public List<Admin> adminlist()
         {
             Database1Entities d = new Database1Entities();
-            List<Admin> u = d.Admins.ToList();
-            return u;
+            return d.Admins.ToList();
 
         }
 
