@@ -27,7 +27,7 @@ namespace Deliverable_2.Controllers
 
 
 
-            foreach (Deliverable_2.Models.Admin ad in admins)
+            foreach (Admin ad in admins)
             {
                 if (ad.Name.Equals(name) && ad.Passward.Equals(pass))
                 {
@@ -38,7 +38,7 @@ namespace Deliverable_2.Controllers
 
             }
 
-            foreach (Deliverable_2.Models.User u in users)
+            foreach (User u in users)
             {
                 if (u.Name.Equals(name) && u.Passward.Equals(pass))
                 {
@@ -58,7 +58,7 @@ namespace Deliverable_2.Controllers
         {
             Database1Entities db = new Database1Entities();
 
-            Deliverable_2.Models.User u = new Deliverable_2.Models.User();
+            User u = new User();
             u.Name = Request["name"];
             u.Address = Request["address"];
             u.Email = Request["email"];
