@@ -8,10 +8,10 @@ namespace Deliverable_2.Controllers
 {
     public class UserController : Controller
     {
-        public ICustomerRepository uc;
+        public ICustomerRepository repository;
         public UserController(ICustomerRepository cr)
         {
-            uc = cr;
+            repository = cr;
         }
         public UserController()
         {
@@ -22,8 +22,8 @@ namespace Deliverable_2.Controllers
             string name = Request["login-name"];
             string pass = Request["login-password"];
 
-            List<User> users = uc.userlist();
-            List<Admin> admins = uc.adminlist();
+            List<User> users = repository.userlist();
+            List<Admin> admins = repository.adminlist();
 
 
 
@@ -80,7 +80,7 @@ namespace Deliverable_2.Controllers
             var x = Session["customerid"];
             if (x != null)
             {
-                uc.emptycart((int)x);
+                repository.emptycart((int)x);
             }
 
             Session["customerid"] = null;
