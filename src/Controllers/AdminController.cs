@@ -20,7 +20,7 @@ namespace Deliverable_2.Controllers
         {
 
             Database1Entities db = new Database1Entities();
-            ViewBag.x = db.Products.ToList();
+            ViewBag.Products = db.Products.ToList();
             return View();
         }
 
@@ -34,7 +34,7 @@ namespace Deliverable_2.Controllers
                 readproduct(db.Products.Find(id));
                 db.SaveChanges();
             }
-            ViewBag.x = db.Products.ToList();
+            ViewBag.Products = db.Products.ToList();
             return View();
         }
 
@@ -58,7 +58,7 @@ namespace Deliverable_2.Controllers
         public ActionResult ViewOrders()
         {
             Database1Entities db = new Database1Entities();
-            ViewBag.x = db.Orders.ToList();
+            ViewBag.Orders = db.Orders.ToList();
             return View();
         }
 

@@ -34,7 +34,7 @@ namespace Deliverable_2.Controllers
                 db.Orders.Add(o);
                 db.SaveChanges();
             }
-            ViewBag.X = db.Orders.Where(j => j.Id == customerid);
+            ViewBag.Orders = db.Orders.Where(j => j.Id == customerid);
 
 
             return View();
@@ -69,7 +69,7 @@ namespace Deliverable_2.Controllers
                 return RedirectToAction("Login", "User");
             Database1Entities db = new Database1Entities();
             int customerid = (int)Session["customerid"];
-            ViewBag.X = db.Orders.Where(j => j.Id == customerid);
+            ViewBag.Orders = db.Orders.Where(j => j.Id == customerid);
 
             return View();
         }
